@@ -1,0 +1,21 @@
+/*
+ * Editor helper that writes nowColor as "r,g,b,255", with each channel scaled to 0–255 and
+ * truncated, so 0.5 becomes 127; alpha is always written as 255.
+ */
+using UnityEngine;
+using UnityEngine.UI;
+
+public class GetColorData : MonoBehaviour {
+	public Color nowColor; // the object rgba color
+	public string colordata; // string rgba
+	[ContextMenu("获取颜色")]
+	// get color form rgba
+	public void GetColor(){
+		Color a = nowColor; 
+		colordata = string.Empty;
+		colordata += (int)(a.r*255) + ",";//number
+		colordata += (int)(a.g*255) + ",";
+		colordata += (int)(a.b*255) + ",";
+		colordata += 255; // this value is a only way value
+	}
+}
