@@ -72,12 +72,18 @@ public class ChangeImage : MonoBehaviour
 		}
 		_image = GetComponent<Image>();
 		if (!_image) { //if no have image component
-			gameObject.AddComponent<Image>(); //add image component
+			_image = gameObject.AddComponent<Image>(); //add image component
 		}
 		button = GetComponent<Button>();
 		if (! button) {
-			gameObject.AddComponent<Button>(); // if no have button component add it
+			button = gameObject.AddComponent<Button>(); // if no have button component add it
 		}
+		button.onClick.AddListener(OnClick); // a click lights this member of the group
+	}
+	void OnClick ()
+	{
+		ChangeImageState (TypeName, ImageName);
+		ClickEvent.Invoke ();
 	}
 	// Use this for initialization
 	void Start ()

@@ -57,6 +57,7 @@ public class GameWindowInterface : MonoBehaviour
 		WindowInfo.Add (GameWindow.FirstPurchase, new GameWindowInfo (GameWindow.FirstPurchase.ToString(), "FirstPurchaseWindow", false));
 		WindowInfo.Add (GameWindow.FirstPurchaseTip, new GameWindowInfo (GameWindow.FirstPurchaseTip.ToString(), "FirstPurchaseTipWindow", false));
 		WindowInfo.Add (GameWindow.Setting, new GameWindowInfo (GameWindow.Setting.ToString(), "SettingWindow", false));
+		WindowInfo.Add (GameWindow.Help, new GameWindowInfo (GameWindow.Help.ToString(), "HelpWindow", false));
 		isInit = true;
 	}
 	/// <summary>

@@ -1,0 +1,21 @@
+/*
+ * Names a car by its item key; the schema has no fields that the scripts read.
+ */
+using System.Collections.Generic;
+using GameDataEditor;
+
+namespace GameDataEditor
+{
+    public class GDECarData : IGDEData
+    {
+        public override void LoadFromDict(string dataKey, Dictionary<string, object> dict)
+        {
+            LoadFromSavedData(dataKey);
+        }
+    
+        public override void LoadFromSavedData(string dataKey)
+        {
+            this._key = dataKey;
+        }
+    }
+}
