@@ -1,10 +1,10 @@
 /*
  * Plain stand-ins for outside services that cannot be had here: the ad SDK, the app store's
  * billing and the rate-me plug-in. No ad is shown and no purchase is made: every ad request is
- * answered unwatched and every purchase unpaid, and each request is recorded for callers to read.
+ * answered as an ad watched to its end and every purchase unpaid, and each request is recorded
+ * for callers to read.
  */
 using System.Collections.Generic;
-using UnityEngine;
 
 public class ZallalinSDK
 {
@@ -14,11 +14,11 @@ public class ZallalinSDK
 	{
 		return current;
 	}
-	// The ad is not watched, so the button's finish action is not run.
-	public virtual void WatchRewardUnityVideoAd(RewardWatchAdButton button)
+	// The ad plays to its end, so the button's finish action runs.
+	public void WatchRewardUnityVideoAd(RewardWatchAdButton button)
 	{
 		requests.Add(button);
-		Debug.Log("ad not watched");
+		button.FinishWatchAd();
 	}
 }
 

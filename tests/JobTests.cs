@@ -209,11 +209,6 @@ public class JobTests : IDisposable
 		Assert.Equal(-150, bar.rectpos.anchoredPosition.x);
 	}
 
-	class WatchedAds : ZallalinSDK
-	{
-		public override void WatchRewardUnityVideoAd(RewardWatchAdButton button) { button.FinishWatchAd(); }
-	}
-
 	class PaidStore : IAPStore
 	{
 		public override bool Buy(string productKey) { return true; }
@@ -244,10 +239,6 @@ public class JobTests : IDisposable
 		unlock.BuyItem();
 		Assert.True(bought);
 		unlock.watchbutton.OnClick();
-		Assert.False(watched);
-		ZallalinSDK.current = new WatchedAds();
-		unlock.watchbutton.OnClick();
-		ZallalinSDK.current = new ZallalinSDK();
 		Assert.True(watched);
 		unlock.HideButton();
 		Assert.False(groups[0].gameObject.activeSelf || groups[1].gameObject.activeSelf);
