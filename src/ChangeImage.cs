@@ -3,8 +3,8 @@
  * registers itself on Awake in a static dictionary keyed by that name. ChangeImageState then
  * activates the one member whose ImageName matches and deactivates the rest. Activating or
  * deactivating swaps the sprite when isImageChange is set and plays the show or hide tween named
- * by UiAimaName. The dictionary is static, so groups are shared by all instances and last for the
- * life of the app.
+ * by UiAimaName. The dictionary is static, so groups are shared by all instances; a member leaves
+ * its group when it is destroyed.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -88,6 +88,12 @@ public class ChangeImage : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
+	}
+	void OnDestroy ()
+	{
+		if (TypeName != string.Empty) {
+			allChangeImage [TypeName].Remove (this); // a destroyed member leaves its group
+		}
 	}
 	/// <summary>
 	/// Adds to group change image.

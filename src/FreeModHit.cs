@@ -88,8 +88,12 @@ public class FreeModHit : MonoBehaviour
 	/// </summary>
 	void RecoverHit ()
 	{
-		showinfos.Remove (showinfos [0]); // this showinfo is <=0 list pos then remove
-		showtime.Remove (showtime [0]); // the time was removed
+		// The shown text is looked up again, as ClearHit may have emptied the lists meanwhile.
+		int index = showinfos.IndexOf (info);
+		if (index >= 0) {
+			showinfos.RemoveAt (index); // this showinfo is <=0 list pos then remove
+			showtime.RemoveAt (index); // the time was removed
+		}
 		isShowing = false; // the state is no show
 	}
 }

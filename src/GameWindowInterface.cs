@@ -105,8 +105,8 @@ public class GameWindowInterface : MonoBehaviour
 		// A stale entry left by a destroyed window is dropped first, so the new window can take
 		// its name.
 		if (Instance.ContainsKey (info.ToString()) && Instance [info.ToString()] == null) {
+			allWindow.Remove(Instance [info.ToString()]); // remove
 			Instance.Remove (info.ToString()); // add to a list of the wind store 
-			allWindow.Remove(wind); // remove
 		}
 		Instance.Add (info.ToString(), wind); 
 		allWindow.Add (wind);
@@ -131,6 +131,7 @@ public class GameWindowInterface : MonoBehaviour
 	/// <param name="info">Info.</param>
 	public static GameWindowInterface CreateWindow(GameWindowInfo info){
 		if (Instance.ContainsKey (info.Name)) { // if the resouce is contans the param i will remove this
+			allWindow.Remove (Instance [info.Name]);
 			Instance.Remove (info.Name);
 		}
 		// Loads the prefab at Window/ plus LoadPath under a Resources folder; the prefab root must

@@ -8,6 +8,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using DarkTonic.MasterAudio;
+using System.Text.RegularExpressions;
 [RequireComponent(typeof(Text))]
 public class TextChangeAnimation : MonoBehaviour
 {
@@ -52,7 +53,7 @@ public class TextChangeAnimation : MonoBehaviour
 	/// <param name="time">Time.</param>
 	public void ChangeNum(int num,System.Action eve = null ,bool isspeed = false,float time = -1){
 		// currentNum is 0 after ResetData, so each new change rereads the shown number; that text
-		// must be a plain integer or int.Parse throws.
+		// must end in an integer or int.Parse throws.
 		if (currentNum == 0)
 			currentNum = GetNume (); // read the shown number
 		// No change is needed, so the callback is not registered and will not run.
@@ -71,9 +72,10 @@ public class TextChangeAnimation : MonoBehaviour
 		} else {
 			nowTime = Time.time; // use defualt time scale ,is mean been set change from Time.TimeScale param
 		}
-		// A call during a running change only moves the target and restarts the clock; startNum
-		// stays the same, so the timed count restarts from the original start.
+		// A call during a running change only moves the target and restarts the clock from the
+		// number shown now.
 		if (isStartChange) {
+			startNum = currentNum;
  			targetNum = num;
 			return;
 		}
@@ -113,7 +115,8 @@ public class TextChangeAnimation : MonoBehaviour
 		if (text == null) {
 			text = GetComponent<Text>();
 		}
-		return int.Parse(text.text);
+		// The number is read from the end of the text, so a prefix left by an earlier count is skipped.
+		return int.Parse(Regex.Match(text.text, @"-?\d+$").Value);
 	}
 
 	private int targetNum; // target number

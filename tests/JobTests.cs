@@ -58,6 +58,21 @@ public class JobTests : IDisposable
 	}
 
 	[Fact]
+	public void ClosingTheOthersSkipsWindowsDestroyedByASceneLoad()
+	{
+		bool staleClosed = false;
+		GameWindowInterface shop = GameWindowInterface.OpenWindow(GameWindow.Shop);
+		GameWindowInterface setting = GameWindowInterface.GetWindow(GameWindow.Setting);
+		setting.OpenWindow();
+		shop.CloseEvent = setting.CloseEvent = () => staleClosed = true;
+		UnityEngine.Object.Destroy(shop.gameObject);
+		UnityEngine.Object.Destroy(setting.gameObject);
+		GameWindowInterface.RegiseWindow(GameWindow.Setting, Make<GameWindowInterface>("NewSetting"));
+		GameWindowInterface.OpenWindow(GameWindow.DailyBonus, true);
+		Assert.False(staleClosed);
+	}
+
+	[Fact]
 	public void TestWindowButtonsOpenWindowsStoreTheGarageCarAndCloseShopAndHelp()
 	{
 		Make<Garage>("Garage", g => g.nowIndex = 2);
@@ -182,6 +197,13 @@ public class JobTests : IDisposable
 		}
 		Assert.Equal(new[] { "first", "second" }, shown);
 		Assert.False(hit.transform.GetChild(0).gameObject.activeSelf);
+		FreeModHit.ShowHit("third", 1);
+		EngineLoop.Run(0.5f);
+		FreeModHit.ClearHit();
+		EngineLoop.Run(2);
+		FreeModHit.ShowHit("fourth", 1);
+		EngineLoop.Run(0.2f);
+		Assert.Equal("fourth", hit.info);
 	}
 
 	[Fact]
@@ -301,12 +323,15 @@ public class JobTests : IDisposable
 	{
 		TextChangeAnimation count = Make<TextChangeAnimation>("Count", c => c.GetComponent<Text>().text = "100");
 		bool ended = false;
-		count.ChangeNum(1100, () => ended = true);
+		count.ChangeNum("$", 1100, () => ended = true);
 		EngineLoop.Run(0.5f);
 		Assert.InRange(count.GetNume(), 500, 700);
 		EngineLoop.Run(0.6f);
-		Assert.Equal(1100, count.GetNume());
+		Assert.Equal("$1100", count.GetComponent<Text>().text);
 		Assert.True(ended);
+		count.ChangeNum(1200);
+		EngineLoop.Run(1.1f);
+		Assert.Equal("1200", count.GetComponent<Text>().text);
 	}
 
 	[Fact]
