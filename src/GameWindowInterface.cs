@@ -178,7 +178,7 @@ public class GameWindowInterface : MonoBehaviour
 		if(LastWindow != GameWindow.None){
 			// Closing also moves the current slot back to the predecessor recorded for that
 			// window.
-			GameWindowInterface a = CloseWindow(LastWindow); // close last windos 
+			CloseWindow(LastWindow); // close last windos 
 			return true;
 		}else{
 			return false;

@@ -11,11 +11,10 @@ public class GetColorData : MonoBehaviour {
 	[ContextMenu("获取颜色")]
 	// get color form rgba
 	public void GetColor(){
-		Color a = nowColor; 
 		colordata = string.Empty;
-		colordata += (int)(a.r*255) + ",";//number
-		colordata += (int)(a.g*255) + ",";
-		colordata += (int)(a.b*255) + ",";
+		colordata += (int)(nowColor.r*255) + ",";//number
+		colordata += (int)(nowColor.g*255) + ",";
+		colordata += (int)(nowColor.b*255) + ",";
 		colordata += 255; // this value is a only way value
 	}
 }

@@ -36,7 +36,7 @@ public class RewardMoneyScript : MonoBehaviour
 	/// Levels the reward multiply.
 	/// </summary>
 	public void LevelRewardMultiply(){
-		int num = CarParkGameRule.single.uiCtrl.nowGameGetMoney*1;
+		int num = CarParkGameRule.single.uiCtrl.nowGameGetMoney;
 		// Example: with 200 earned and Oextrat showing 200, the counter counts up to 400 and the
 		// user gains another 200.
 		int nume2 = Oextrat.GetNume()+num;

@@ -15,9 +15,7 @@ public class TestWindow : MonoBehaviour {
 	}
 	public void OpenShop(GameObject but){
 		but.SetActive (false);
-		// The returned window is cast to Shop, so the shop prefab's window component must be of
-		// that type.
-		Shop a = (Shop)GameWindowInterface.OpenWindow (GameWindow.Shop,false);
+		GameWindowInterface.OpenWindow (GameWindow.Shop,false);
 	}
 	bool isOpenHelp =false;
 	bool isOpen =false;
@@ -32,7 +30,7 @@ public class TestWindow : MonoBehaviour {
 
 	}
 	public void OpenLevelWindow(){
-		LevelSelect a = (LevelSelect)GameWindowInterface.OpenWindow (GameWindow.LevelSelect,false);
+		GameWindowInterface.OpenWindow (GameWindow.LevelSelect,false);
 		// Stores the garage's current car key as the player's selected car.
 		Main.Sington ().GetUserData ().nowcar = Garage.single.GetNowCar ().Key;
 	}
