@@ -129,9 +129,9 @@ LoadingPos bar = Make<LoadingPos>("LoadingBar", l =>
 	l.rectpos = new GameObject("Marker").GetComponent<RectTransform>();
 });
 bar.rectpos.anchoredPosition = new Vector2(-300, 20);
-bar.GetCurrentPos();
+bar.GetCurrentMinPos();
 bar.rectpos.anchoredPosition = new Vector2(300, 20);
-bar.GetCurrentPos2();
+bar.GetCurrentMaxPos();
 foreach (float v in new[] { 0f, 0.25f, 1f })
 {
 	loading.value = v;

@@ -104,13 +104,13 @@ public class ChangeImage : MonoBehaviour
 	/// <summary>
 	/// Sets the image.
 	/// </summary>
-	/// <param name="bol">If set to <c>true</c> bol.</param>
-	public void SetImage(bool bol){
+	/// <param name="activate">If set to <c>true</c> the member is shown as active.</param>
+	public void SetImage(bool activate){
 		// A request for the current state returns early, so the tween is not replayed and the
 		// sprite is not reset.
-		if (bol == isActivate)
+		if (activate == isActivate)
 			return;
-		if (!bol) {
+		if (!activate) {
 			isActivate = false;
 			if(_image && isImageChange){
 				_image.sprite = NoActivateImage; // change image
@@ -127,6 +127,6 @@ public class ChangeImage : MonoBehaviour
 			}
 			UITween.ShowTween(UiAimaName); // run animation
 		}
-		isActivate = bol;
+		isActivate = activate;
 	}
 }

@@ -24,10 +24,10 @@ public class FixedRelativePosition : MonoBehaviour {
 	/// </summary>
 	/// <param name="pos">Position.</param>
 	/// <param name="target">Target.</param>
-	/// <param name="lr">If set to <c>true</c> lr.</param>
-	public void StartRevise(Vector2 pos , FixedRelativePosition target,bool lr)
+	/// <param name="right">If set to <c>true</c> the target spot lies right of the origin.</param>
+	public void StartRevise(Vector2 pos , FixedRelativePosition target,bool right)
 	{
-		isRight = lr;
+		isRight = right;
 		OriginPosition = pos;
 		OffectTarget = target;
 	}

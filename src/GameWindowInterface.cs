@@ -141,13 +141,13 @@ public class GameWindowInterface : MonoBehaviour
 		{
 			DontDestroyOnLoad(a); // not destory
 		}
-		GameWindowInterface mainWindown = a.GetComponent<GameWindowInterface> ();
+		GameWindowInterface mainWindow = a.GetComponent<GameWindowInterface> ();
 		// Closing straight after creation means every new window starts hidden until OpenWindow is
 		// called.
-		mainWindown.CloseWindow (); // close windows
-		Instance.Add (info.Name, mainWindown); // add this object to list for store
-		allWindow.Add (mainWindown);
-		return mainWindown;
+		mainWindow.CloseWindow (); // close windows
+		Instance.Add (info.Name, mainWindow); // add this object to list for store
+		allWindow.Add (mainWindow);
+		return mainWindow;
 	}
 	/// <summary>
 	/// Adds the list.
@@ -189,8 +189,8 @@ public class GameWindowInterface : MonoBehaviour
 	/// </summary>
 	/// <returns>The window.</returns>
 	/// <param name="wind">Wind.</param>
-	/// <param name="bol">If set to <c>true</c> bol.</param>
-	public static GameWindowInterface OpenWindow (GameWindow wind ,bool bol = false)
+	/// <param name="closeOthers">If set to <c>true</c> every other open window is closed.</param>
+	public static GameWindowInterface OpenWindow (GameWindow wind ,bool closeOthers = false)
 	{
 		if (!isInit) {
 			InitializeWindowData();
@@ -200,22 +200,22 @@ public class GameWindowInterface : MonoBehaviour
 		// as its predecessor and becomes current. Opening the current window again closes it and
 		// reopens it.
 		CloseLastWindow ();
-		GameWindowInterface mainWindown = GetSingle (WindowInfo [wind]);
-		mainWindown.lastWindow = LastWindow;
+		GameWindowInterface mainWindow = GetSingle (WindowInfo [wind]);
+		mainWindow.lastWindow = LastWindow;
 		ChangeLastWindow (wind);
-		AddList (mainWindown);
+		AddList (mainWindow);
 		// Reached with the window still active only when it was open without being current, for
 		// example after a direct instance OpenWindow call.
-		if (mainWindown.isActivate) {//if this is show state i just return
-			return mainWindown;
+		if (mainWindow.isActivate) {//if this is show state i just return
+			return mainWindow;
 		}
-		// With bol set, every other active registered window is closed directly, without touching
+		// With closeOthers set, every other active registered window is closed directly, without touching
 		// the current slot or openList.
-		if (bol) { // if the check value is true i will then check all window for close
-			CheckCloseWindow(mainWindown);
+		if (closeOthers) { // if the check value is true i will then check all window for close
+			CheckCloseWindow(mainWindow);
 		}
-		mainWindown.OpenWindow (); // open windows
-		return mainWindown;
+		mainWindow.OpenWindow (); // open windows
+		return mainWindow;
 	}
 
 	/// <summary>
@@ -241,12 +241,12 @@ public class GameWindowInterface : MonoBehaviour
 		}
 		// Looks the window up, creating it if needed, even if it is not the current window; the
 		// current slot is still replaced by its predecessor.
-		GameWindowInterface mainWindown = GetSingle (WindowInfo [wind]); // find the windowinfo link windows
-		ChangeLastWindow(mainWindown.lastWindow); // change last windows
-		mainWindown.lastWindow = GameWindow.None; // last window is null
-		RemoveList (mainWindown); // remove
-		mainWindown.CloseWindow (); // close windows
-		return mainWindown;
+		GameWindowInterface mainWindow = GetSingle (WindowInfo [wind]); // find the windowinfo link windows
+		ChangeLastWindow(mainWindow.lastWindow); // change last windows
+		mainWindow.lastWindow = GameWindow.None; // last window is null
+		RemoveList (mainWindow); // remove
+		mainWindow.CloseWindow (); // close windows
+		return mainWindow;
 	} 
 	/// <summary>
 	/// Opens the window.
@@ -283,10 +283,10 @@ public class GameWindowInfo
 	/// </summary>
 	/// <param name="name">Name.</param>
 	/// <param name="loadpath">Loadpath.</param>
-	/// <param name="bol">If set to <c>true</c> bol.</param>
-	public GameWindowInfo (string name, string loadpath, bool bol = true)
+	/// <param name="isDontDestory">If set to <c>true</c> the window survives a scene load.</param>
+	public GameWindowInfo (string name, string loadpath, bool isDontDestory = true)
 	{
-		isDontDestory = bol;
+		this.isDontDestory = isDontDestory;
 		Name = name;
 		LoadPath = loadpath;
 	}

@@ -25,11 +25,11 @@ public class LoadingPos : MonoBehaviour {
 		SetPos (loadvulae.value); // set value
 	}
 	[ContextMenu("获取MinPos")]
-	public void GetCurrentPos(){
+	public void GetCurrentMinPos(){
 		MinPos = rectpos.anchoredPosition.x; // get the value min pos
 	}
 	[ContextMenu("获取MaxPos")]
-	public void GetCurrentPos2(){
+	public void GetCurrentMaxPos(){
 		MaxPos = rectpos.anchoredPosition.x; // get the value max pos
 	}
 }

@@ -39,12 +39,12 @@ public class RewardMoneyScript : MonoBehaviour
 		int num = CarParkGameRule.single.uiCtrl.nowGameGetMoney;
 		// Example: with 200 earned and Oextrat showing 200, the counter counts up to 400 and the
 		// user gains another 200.
-		int nume2 = Oextrat.GetNume()+num;
-		Oextrat.ChangeNum(nume2,null,false);//creat text change (origin mony) show up one
-		Debug.Log("额外奖励1："+nume2);//counte
-		 nume2 = Totaltext.GetNume()+num;
-		Totaltext.ChangeNum(nume2,null,false);//creat text change (Total ) show up one
-		Debug.Log("额外奖励2："+nume2);
+		int targetNum = Oextrat.GetNume()+num;
+		Oextrat.ChangeNum(targetNum,null,false);//creat text change (origin mony) show up one
+		Debug.Log("额外奖励1："+targetNum);//counte
+		 targetNum = Totaltext.GetNume()+num;
+		Totaltext.ChangeNum(targetNum,null,false);//creat text change (Total ) show up one
+		Debug.Log("额外奖励2："+targetNum);
 		RewardMoney(num);//show money count + money
 		transform.localScale = Vector3.zero;
 	}

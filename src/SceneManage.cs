@@ -70,10 +70,10 @@ public class SceneManage : MonoBehaviour {
 	/// <param name="index">Index.</param>
 	public Vector2 GetOriginPosition(int index)
 	{
-		Vector2 gAo = new Vector2(maker.tileXDistance,maker.tileYDistance);//position of the nextlevel
+		Vector2 pos = new Vector2(maker.tileXDistance,maker.tileYDistance);//position of the nextlevel
 		// Example: offset (0, 0), spacing (300, 0) and index 2 give (600, 0).
-		gAo =  maker.positionOffset +gAo* index;//vector plugin
-		return gAo;
+		pos =  maker.positionOffset +pos* index;//vector plugin
+		return pos;
 	}
 	/// <summary>
 	/// Gets the spaceing.
@@ -83,8 +83,8 @@ public class SceneManage : MonoBehaviour {
 	/// <param name="targetpos">Targetpos.</param>
 	public Vector2 GetSpaceing(int index,Vector2 targetpos)
 	{
-		Vector2 gAo = new Vector2(maker.tileXDistance,maker.tileYDistance);//position the nextlevel
-		gAo = maker.positionOffset +gAo* index;
-		return targetpos-gAo;// vector plugin
+		Vector2 pos = new Vector2(maker.tileXDistance,maker.tileYDistance);//position the nextlevel
+		pos = maker.positionOffset +pos* index;
+		return targetpos-pos;// vector plugin
 	}
 }
