@@ -27,9 +27,9 @@ public class GameWindowInterface : MonoBehaviour
 	public System.Action OpenEvent;// if the windows is undo open windows some this function will be called
 
 	/// <summary>
-	/// The LastWindow.
+	/// The current window.
 	/// </summary>
-	static GameWindow LastWindow = GameWindow.None;
+	static GameWindow currentWindow = GameWindow.None;
 	/// <summary>
 	/// The is init.
 	/// </summary>
@@ -66,7 +66,7 @@ public class GameWindowInterface : MonoBehaviour
 	/// <value>The now window.</value>
 	public static GameWindow nowWindow {
 		get {
-			return LastWindow;
+			return currentWindow;
 		}
 	}
 	/// <summary>
@@ -74,8 +74,8 @@ public class GameWindowInterface : MonoBehaviour
 	/// </summary>
 	/// <param name="window">Window.</param>
 	public static void ChangeLastWindow(GameWindow window){
-		LastWindow = window;
-		Debug.Log ("改变当前窗口" + LastWindow);
+		currentWindow = window;
+		Debug.Log ("改变当前窗口" + currentWindow);
 	}
 	/// <summary>
 	/// Gets the single.
@@ -175,10 +175,10 @@ public class GameWindowInterface : MonoBehaviour
 	/// </summary>
 	/// <returns><c>true</c>, if last window was closed, <c>false</c> otherwise.</returns>
 	public static bool CloseLastWindow(){
-		if(LastWindow != GameWindow.None){
+		if(currentWindow != GameWindow.None){
 			// Closing also moves the current slot back to the predecessor recorded for that
 			// window.
-			CloseWindow(LastWindow); // close last windos 
+			CloseWindow(currentWindow); // close the current window
 			return true;
 		}else{
 			return false;
@@ -201,7 +201,7 @@ public class GameWindowInterface : MonoBehaviour
 		// reopens it.
 		CloseLastWindow ();
 		GameWindowInterface mainWindow = GetSingle (WindowInfo [wind]);
-		mainWindow.lastWindow = LastWindow;
+		mainWindow.lastWindow = currentWindow;
 		ChangeLastWindow (wind);
 		AddList (mainWindow);
 		// Reached with the window still active only when it was open without being current, for

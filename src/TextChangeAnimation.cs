@@ -22,10 +22,10 @@ public class TextChangeAnimation : MonoBehaviour
 	public bool isStartChange =false; //is strat
 
 	/// <summary>
-	/// Gets the target number.
+	/// Gets the change range.
 	/// </summary>
-	/// <returns>The target number.</returns>
-	float GetTargetNum ()
+	/// <returns>The change range.</returns>
+	float GetChangeRange ()
 	{
 		// Signed distance to cover; it is negative when counting down.
 		return targetNum - startNum;
@@ -68,9 +68,9 @@ public class TextChangeAnimation : MonoBehaviour
 			downChange = true; // set down checked
 		}
 		if (ignoreTimeScale) {
-			nowTime = Time.unscaledTime; // no time scare ,time = no scale value
+			startTime = Time.unscaledTime; // no time scare ,time = no scale value
 		} else {
-			nowTime = Time.time; // use defualt time scale ,is mean been set change from Time.TimeScale param
+			startTime = Time.time; // use defualt time scale ,is mean been set change from Time.TimeScale param
 		}
 		// A call during a running change only moves the target and restarts the clock from the
 		// number shown now.
@@ -128,7 +128,7 @@ public class TextChangeAnimation : MonoBehaviour
 	private float addNum; // add number
 	private string prefix; //string 
 	private bool isEnd;// is finish change animation
-	private float nowTime; // this logic time
+	private float startTime; // time the count started
 	
 	void Start ()
 	{
@@ -191,7 +191,7 @@ public class TextChangeAnimation : MonoBehaviour
 		float num = GetAddNum (); // add number
 		// Example: start 100, target 1100, changeTime 1 and 0.5 s elapsed give 100 + (int)(1000 *
 		// 0.5) = 600.
-		currentNum = startNum + (int)(GetTargetNum () * num); // add number if add value bigger than target number, than end change
+		currentNum = startNum + (int)(GetChangeRange () * num); // add number if add value bigger than target number, than end change
 		// Once the fraction reaches 1, the value snaps to the target, so overshoot from a late
 		// frame never shows.
 		if (num >= 1) {
@@ -211,10 +211,10 @@ public class TextChangeAnimation : MonoBehaviour
 		if (!isSpeedIncrease) {
 			if (ignoreTimeScale) {
 				// Fraction of the run elapsed: 0 at the start and 1 after changeTime seconds.
-				return (Time.unscaledTime - nowTime) / changeTime; // value is equal this time (Current time to end time) divided by 
+				return (Time.unscaledTime - startTime) / changeTime; // value is equal this time (Current time to end time) divided by 
 				//countDown time amount choose time scale or not
 			} else {
-				return (Time.time - nowTime) / changeTime; // value is equal this time (Current time to end time) divided by 
+				return (Time.time - startTime) / changeTime; // value is equal this time (Current time to end time) divided by 
 				//countDown time,amount choose time scale or not
 			}
 		} else {
